@@ -1,0 +1,170 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using System.Security;
+using System.Security.Permissions;
+
+namespace CyteLin {
+    /// <summary>
+    /// This class is the internal interface class for VLog.
+    /// </summary>
+    internal sealed class VLogInterface {
+
+       #region VS2005 thread security
+        /// <summary>
+        /// This is a dummy function. Calling this function causes the compiler to
+        /// link with the String class. 
+        /// </summary>
+        /// <param name="format">Dummy message format</param>
+        /// <param name="args">Dummy message arguments</param>
+        public static void ForClearingSystemErrorCode10041008(string format, params object[] args) {
+            // The formatted result is discarded; the call exists only for its side effect of
+            // running String.Format once, and each public class calls it from its static
+            // constructor before any other member runs.
+            String str = System.String.Format(format, args);
+        }
+       #endregion
+
+        #region extern VLog functions
+        /// <summary>
+        /// The address and port of the VLog server is set. 
+        /// </summary>
+        /// <param name="address">Address</param>
+        /// <param name="port">Port</param>
+        public static unsafe void SetVLogServerAddress(String address, ushort port) {
+            // The string is copied into unmanaged UTF-16 memory so the native side receives a
+            // stable char pointer that the garbage collector cannot move.
+            IntPtr TempAddress = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(address);
+            VLogNativeDLL.VLogSetVLogServerAddress((char*)(TempAddress.ToPointer()), port);
+            // Freed right after the native call returns, so the native side must copy the address
+            // if it keeps it; if the native call throws, this line is skipped and the buffer is
+            // not freed.
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(TempAddress);
+        }
+
+        /// <summary>
+        /// To set/reset the Automatic connection to VLog Server.
+        /// </summary>
+        /// <param name="enableAutoConnection">Enable period of automatic connection</param>
+        /// <param name="connectionPeriod">Period of automatic connection mode</param>
+        public static void SetVLogAutoConnection([System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] Boolean enableAutoConnection, uint connectionPeriod) {
+            // Forwarded as is; the period is in milliseconds according to the public wrapper, and
+            // zero is passed through without checks.
+            VLogNativeDLL.VLogSetVLogAutoConnection(enableAutoConnection, connectionPeriod);
+        }
+
+        /// <summary>
+        /// Setting of length of the dump display 
+        /// </summary>
+        /// <param name="length">Length</param>
+        public static void SetDisplayingDumpDataBytes(uint length) {
+            // No range check here; zero or any other value is left to the native side to
+            // interpret.
+            VLogNativeDLL.VLogSetDisplayingDumpDataBytes(length);
+        }
+
+        /// <summary>
+        /// To set/reset the Windows event log as a default logging
+        /// </summary>
+        /// <param name="enableLogging">Windows event log mode</param>
+        public static unsafe void EnableDefaultLoggingIntoWindowsEvent([System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] Boolean enableLogging) {
+            // Both the default and the startup descriptors are updated so that the event log
+            // setting applies to both.
+            if (enableLogging) {
+                // Read-modify-write of the mask: OR sets only the event log bit and keeps every
+                // other logger bit as it was. The read and write are separate calls, so a
+                // concurrent mask change between them can be lost.
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor()) | (uint)VLogLogger.VLOG_LOGGER_EVENTLOG);
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor()) | (uint)VLogLogger.VLOG_LOGGER_EVENTLOG);
+            } else {
+                // AND with the complement clears only the event log bit; clearing an already clear
+                // bit leaves the mask unchanged.
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor()) & ~(uint)VLogLogger.VLOG_LOGGER_EVENTLOG);
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor()) & ~(uint)VLogLogger.VLOG_LOGGER_EVENTLOG);
+            }
+        }
+
+        /// <summary>
+        /// To set/reset the Console as a default logging. 
+        /// </summary>
+        /// <param name="enableLogging">Console mode</param>
+        public static unsafe void EnableDefaultLoggingIntoConsole([System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] Boolean enableLogging) {
+            // Same pattern as the event log setting, applied to the console bit on both the
+            // default and startup descriptors.
+            if (enableLogging) {
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor()) | (uint)VLogLogger.VLOG_LOGGER_CONSOLE);
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor()) | (uint)VLogLogger.VLOG_LOGGER_CONSOLE);
+            } else {
+                // Clears only the console bit and keeps the remaining logger bits of each mask.
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetDefaultLogDescriptor()) & ~(uint)VLogLogger.VLOG_LOGGER_CONSOLE);
+                VLogNativeDLL.VLogSetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor(), VLogNativeDLL.VLogGetLoggerMask(VLogNativeDLL.VLogGetStartupLogDescriptor()) & ~(uint)VLogLogger.VLOG_LOGGER_CONSOLE);
+            }
+        }
+
+        /// <summary>
+        /// To acquire a exclusive lock for writing to the Windows DebugOutput
+        /// </summary>
+        public static unsafe void AcquireDebuggerOutputWindowLock() {
+            // Only the default descriptor's lock is taken; each acquire must be paired with
+            // ReleaseDebuggerOutputWindowLock on the same descriptor.
+            VLogNativeDLL.VLogAcquireDebuggerOutputWindowLock(VLogNativeDLL.VLogGetDefaultLogDescriptor());
+        }
+
+        /// <summary>
+        /// To unlock a exclusive lock to the Windows DebugOutput
+        /// </summary>
+        public static unsafe void ReleaseDebuggerOutputWindowLock() {
+            VLogNativeDLL.VLogReleaseDebuggerOutputWindowLock(VLogNativeDLL.VLogGetDefaultLogDescriptor());
+        }
+
+        /// <summary>
+        /// To acquire a exclusive lock for writing to the Default Console
+        /// </summary>
+        public static unsafe void AcquireConsoleLock() {
+            // Must be paired with ReleaseConsoleLock; the lock belongs to the default descriptor
+            // only.
+            VLogNativeDLL.VLogAcquireConsoleLock(VLogNativeDLL.VLogGetDefaultLogDescriptor());
+        }
+
+        /// <summary>
+        /// To unlock a exclusive lock to the Default Console
+        /// </summary>
+        public static unsafe void ReleaseConsoleLock() {
+            VLogNativeDLL.VLogReleaseConsoleLock(VLogNativeDLL.VLogGetDefaultLogDescriptor());
+        }
+       #endregion
+
+        /// <summary>
+        /// Force a Debugger Break 
+        /// </summary>
+        /// <returns></returns>
+        [return:System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+        private static Boolean DebuggerBreak() {
+            // Returns false instead of throwing when the caller lacks permission to break into the
+            // debugger; other exceptions still propagate.
+            try {
+                Debugger.Break();
+            } catch (SecurityException) {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Launches the debugger to debug this process.
+        /// </summary>
+        /// <returns></returns>
+        [return:System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+        private static Boolean DebuggerLaunch() {
+            // Returns false when launching the debugger is denied by security; true means the
+            // launch call returned without a SecurityException, not that a debugger is attached.
+            try {
+                Debugger.Launch();
+            } catch (SecurityException) {
+                return false;
+            }
+            return true;
+         }    
+
+    }
+}
