@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Security;
 using System.Security.Permissions;
+using System.Windows.Forms;
 
 namespace CyteLin {
     /// <summary>
@@ -133,6 +134,92 @@ namespace CyteLin {
             VLogNativeDLL.VLogReleaseConsoleLock(VLogNativeDLL.VLogGetDefaultLogDescriptor());
         }
        #endregion
+
+        #region log entries
+        /// <summary>
+        /// Hands one entry to the native logging core.
+        /// </summary>
+        /// <param name="logDescriptor">Log descriptor of the logger</param>
+        /// <param name="enableStackGathering">true, the entry carries the managed stack at the call</param>
+        /// <param name="source">Message source</param>
+        /// <param name="level">Level code</param>
+        /// <param name="messageID">Message ID</param>
+        /// <param name="message">Message</param>
+        /// <param name="dumpLen">Dump length</param>
+        /// <param name="dumpData">Dump data, null for none</param>
+        /// <param name="screen">true, a screen capture is asked for</param>
+        /// <param name="returnText">true, the entry's text is returned</param>
+        /// <returns>The entry's text when returnText is true, else null</returns>
+        public static String SendLog(IntPtr logDescriptor, Boolean enableStackGathering, uint source, int level,
+                                     uint messageID, String message, uint dumpLen, Byte[] dumpData,
+                                     Boolean screen, Boolean returnText) {
+            String stackText = null;
+            if (enableStackGathering) {
+                // The frames of this class are left out, so the stack starts at the logging call.
+                StackTrace trace = new StackTrace();
+                int skipFrames = 0;
+                while (skipFrames < trace.FrameCount && typeof(VLogInterface) == trace.GetFrame(skipFrames).GetMethod().DeclaringType) {
+                    skipFrames++;
+                }
+                stackText = new StackTrace(skipFrames, true).ToString();
+            }
+            String text = VLogNativeDLL.VLogSendLog(logDescriptor, (VLogLevel)level, messageID, message, dumpLen, dumpData, screen, stackText);
+            return returnText ? text : null;
+        }
+
+        public static String SendLog(IntPtr logDescriptor, Boolean enableStackGathering, VLogType source, VLogLevel level,
+                                     uint messageID, String message, uint dumpLen, Byte[] dumpData,
+                                     Boolean screen, Boolean returnText) {
+            return SendLog(logDescriptor, enableStackGathering, (uint)source, (int)level, messageID, message, dumpLen, dumpData, screen, returnText);
+        }
+
+        public static unsafe String SendLog(CVLog* logger, Boolean enableStackGathering, VLogSources source, VLogLevel level,
+                                            uint messageID, String message, uint dumpLen = 0, Byte[] dumpData = null,
+                                            Boolean screen = false) {
+            return SendLog(new IntPtr(logger), enableStackGathering, (uint)source, (int)level, messageID, message, dumpLen, dumpData, screen, false);
+        }
+
+        /// <summary>
+        /// Renames a logger.
+        /// </summary>
+        /// <returns>The name the logger now carries</returns>
+        public static unsafe String ChangeLoggerName(CVLog* logger, String loggerName) {
+            logger->Name = loggerName;
+            return logger->Name;
+        }
+
+        /// <summary>
+        /// Shows the assertion box with Abort, Retry and Ignore. Abort ends the process, Retry
+        /// breaks into the debugger, Ignore returns.
+        /// </summary>
+        /// <param name="uiEnabled">false, nothing is shown</param>
+        /// <param name="message">Assertion message</param>
+        /// <param name="dumpOutString">Text of the entry that was logged</param>
+        public static void AssertionMessageBox(Boolean uiEnabled, String message, String dumpOutString) {
+            if (false == uiEnabled) {
+                return;
+            }
+            DialogResult result;
+            // No other entry reaches the console or the debugger output while the box is up.
+            AcquireConsoleLock();
+            AcquireDebuggerOutputWindowLock();
+            try {
+                result = MessageBox.Show(message + Environment.NewLine + Environment.NewLine + dumpOutString, "Assertion Failed",
+                                         MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
+            } finally {
+                ReleaseDebuggerOutputWindowLock();
+                ReleaseConsoleLock();
+            }
+            if (DialogResult.Abort == result) {
+                // Exit code 3, as abort() gives.
+                Environment.Exit(3);
+            } else if (DialogResult.Retry == result) {
+                if (false == DebuggerBreak()) {
+                    DebuggerLaunch();
+                }
+            }
+        }
+        #endregion
 
         /// <summary>
         /// Force a Debugger Break 
