@@ -70,6 +70,10 @@ namespace CyteLin {
             }
         }
 
+        public static bool IsLogLevelOn(CVLog* logger, VLogLevel level, uint messageID) {
+            return logger->ChkLogState(level, messageID);
+        }
+
         /// <summary>
         /// Lets the logger's name go.
         /// </summary>
@@ -77,6 +81,10 @@ namespace CyteLin {
             lock (s_names) {
                 s_names.Remove(m_nameKey);
             }
+        }
+
+        public void CloseLogger() {
+            Close();
         }
 
         public uint GetLoggingState() {

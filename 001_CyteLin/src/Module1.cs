@@ -18,5 +18,13 @@ namespace CyteLin {
         public static bool hq(IntPtr logDescriptor, VLogLevel level, uint messageID) {
             return VLogNativeDLL.VLogIsVisibleMessage(logDescriptor, level, messageID);
         }
+
+        public static IntPtr hl() {
+            return hp();
+        }
+
+        public static bool hm(IntPtr logDescriptor, VLogLevel level, uint messageID) {
+            return hq(logDescriptor, level, messageID);
+        }
     }
 }

@@ -18,6 +18,13 @@ namespace CyteLin {
         eError = Error,
         eFatal = Fatal,
 
+        VLL_TRACE = Trace,
+        VLL_DEBUG = Debug,
+        VLL_INFO  = Info,
+        VLL_WARN  = Warn,
+        VLL_ERROR = Error,
+        VLL_FATAL = Fatal,
+
         VLOG_LEVEL_TRACE  = Trace,
         VLOG_LEVEL_DEBUG  = Debug,
         VLOG_LEVEL_ASSERT = 0x40
@@ -38,6 +45,13 @@ namespace CyteLin {
     }
 
     /// <summary>
+    /// Source of a message, as part 2's VLogger names it.
+    /// </summary>
+    internal enum VLogMessageType {
+        VMT_TEXT = (int)VLogType.DotNet
+    }
+
+    /// <summary>
     /// Source of a message, as VTrace and the trace listener name it.
     /// </summary>
     internal enum VLogLoggingMechanism {
@@ -50,5 +64,13 @@ namespace CyteLin {
     internal enum VLogLogger {
         VLOG_LOGGER_CONSOLE  = 1,
         VLOG_LOGGER_EVENTLOG = 4
+    }
+
+    /// <summary>
+    /// Output bits of a logger, as part 2's VLogger names them.
+    /// </summary>
+    internal enum VLogOption {
+        VLO_LOG_TO_CONSOLE       = (int)VLogLogger.VLOG_LOGGER_CONSOLE,
+        VLO_LOG_TO_WINDOWS_EVENT = (int)VLogLogger.VLOG_LOGGER_EVENTLOG
     }
 }

@@ -179,6 +179,12 @@ namespace CyteLin {
             return SendLog(new IntPtr(logger), enableStackGathering, (uint)source, (int)level, messageID, message, dumpLen, dumpData, screen, false);
         }
 
+        public static unsafe String SendLog(CVLog* logger, Boolean enableStackGathering, int source, uint level,
+                                            uint messageID, String message, uint dumpLen, Byte[] dumpData,
+                                            Boolean screen, Boolean returnText) {
+            return SendLog(new IntPtr(logger), enableStackGathering, (uint)source, (int)level, messageID, message, dumpLen, dumpData, screen, returnText);
+        }
+
         /// <summary>
         /// Renames a logger.
         /// </summary>
