@@ -1,12 +1,15 @@
 using System;
 using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
 namespace CyteLin {
     /// <summary>
     /// The native logging core: the log descriptors and their output bits, the visibility check,
-    /// the locks, and the send function that writes each entry to its outputs.
+    /// the locks, the connection to the VLog server, and the send function that writes each entry
+    /// to its outputs.
     /// </summary>
     internal static unsafe class VLogNativeDLL {
         /// <summary>
@@ -25,10 +28,22 @@ namespace CyteLin {
         /// </summary>
         private static uint s_displayingDumpDataBytes = 256;
 
+        /// <summary>
+        /// Held while the server connection is used or changed.
+        /// </summary>
+        private static readonly Object s_serverLock = new Object();
         private static String s_serverAddress;
         private static ushort s_serverPort;
+        /// <summary>
+        /// The connection to the VLog server, null while not connected.
+        /// </summary>
+        private static TcpClient s_server;
         private static bool s_autoConnection = false;
         private static uint s_autoConnectionPeriod;
+        /// <summary>
+        /// Time since the last try to connect.
+        /// </summary>
+        private static readonly Stopwatch s_sinceConnectionTry = new Stopwatch();
 
         private static IntPtr NewLogDescriptor(String name) {
             return new IntPtr(CVLog.Construct((CVLog*)NativeHeap.New(sizeof(CVLog)), 0, name));
@@ -51,11 +66,11 @@ namespace CyteLin {
         }
 
         /// <summary>
-        /// An entry is visible when its logger has an output. No level or ID filter is set
-        /// anywhere, so the level and ID do not hide an entry.
+        /// An entry is visible when its logger has an output or the VLog server is connected. No
+        /// level or ID filter is set anywhere, so the level and ID do not hide an entry.
         /// </summary>
         public static bool VLogIsVisibleMessage(IntPtr logDescriptor, VLogLevel level, uint messageID) {
-            return 0 != (VLogGetLoggerMask(logDescriptor) & OutputBits);
+            return IsServerConnected() || 0 != (VLogGetLoggerMask(logDescriptor) & OutputBits);
         }
 
         public static void VLogSetDisplayingDumpDataBytes(uint length) {
@@ -63,17 +78,63 @@ namespace CyteLin {
         }
 
         /// <summary>
-        /// Keeps the address and port of the VLog server. The address is copied, as the caller
-        /// frees it on return.
+        /// Keeps the address and port of the VLog server and connects to it. The address is
+        /// copied, as the caller frees it on return.
         /// </summary>
         public static void VLogSetVLogServerAddress(char* address, ushort port) {
-            s_serverAddress = new String(address);
-            s_serverPort = port;
+            lock (s_serverLock) {
+                s_serverAddress = new String(address);
+                s_serverPort = port;
+                ConnectToServer();
+            }
         }
 
+        /// <summary>
+        /// While enabled and not connected, a visibility check connects again once
+        /// connectionPeriod milliseconds have passed since the last try.
+        /// </summary>
         public static void VLogSetVLogAutoConnection(bool enableAutoConnection, uint connectionPeriod) {
-            s_autoConnection = enableAutoConnection;
-            s_autoConnectionPeriod = connectionPeriod;
+            lock (s_serverLock) {
+                s_autoConnection = enableAutoConnection;
+                s_autoConnectionPeriod = connectionPeriod;
+            }
+        }
+
+        private static bool IsServerConnected() {
+            lock (s_serverLock) {
+                if (null == s_server && s_autoConnection && null != s_serverAddress &&
+                    s_sinceConnectionTry.ElapsedMilliseconds >= s_autoConnectionPeriod) {
+                    ConnectToServer();
+                }
+                return null != s_server;
+            }
+        }
+
+        /// <summary>
+        /// Drops the connection there is and connects to the VLog server. The connect or its
+        /// failure is logged through the startup descriptor.
+        /// </summary>
+        private static void ConnectToServer() {
+            DropServer();
+            s_sinceConnectionTry.Restart();
+            TcpClient client = new TcpClient();
+            try {
+                client.Connect(s_serverAddress, s_serverPort);
+                s_server = client;
+                VLogSendLog(s_startupLogDescriptor, VLogLevel.Info, 0,
+                            String.Format("connected to the VLog server {0}:{1}", s_serverAddress, s_serverPort), 0, null, false, null);
+            } catch (SocketException e) {
+                client.Close();
+                VLogSendLog(s_startupLogDescriptor, VLogLevel.Warn, 0,
+                            String.Format("cannot connect to the VLog server {0}:{1}: {2}", s_serverAddress, s_serverPort, e.Message), 0, null, false, null);
+            }
+        }
+
+        private static void DropServer() {
+            if (null != s_server) {
+                s_server.Close();
+                s_server = null;
+            }
         }
 
         public static void VLogAcquireConsoleLock(IntPtr logDescriptor) {
@@ -129,6 +190,16 @@ namespace CyteLin {
             }
             lock (s_debuggerOutputLock) {
                 Debugger.Log((int)level, loggerName, text + Environment.NewLine);
+            }
+            lock (s_serverLock) {
+                if (null != s_server) {
+                    byte[] line = Encoding.UTF8.GetBytes(text + "\n");
+                    try {
+                        s_server.GetStream().Write(line, 0, line.Length);
+                    } catch (Exception e) when (e is IOException || e is InvalidOperationException) {
+                        DropServer();
+                    }
+                }
             }
             return text;
         }
