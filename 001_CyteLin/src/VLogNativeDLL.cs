@@ -70,6 +70,8 @@ namespace CyteLin {
         /// level or ID filter is set anywhere, so the level and ID do not hide an entry.
         /// </summary>
         public static bool VLogIsVisibleMessage(IntPtr logDescriptor, VLogLevel level, uint messageID) {
+            // The server comes first, so that auto connection tries again even while the
+            // console or the event log is on.
             return IsServerConnected() || 0 != (VLogGetLoggerMask(logDescriptor) & OutputBits);
         }
 
