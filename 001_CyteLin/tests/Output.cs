@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using CyteLin;
 using Xunit;
 
@@ -21,5 +22,19 @@ internal static class Output {
             Console.SetOut(saved);
         }
         return output.ToString();
+    }
+
+    // Runs the action with Mono's event log kept in a new folder and returns the entries it holds.
+    public static string EventLogOf(Action action) {
+        string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + directory);
+        try {
+            action();
+        } finally {
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+        }
+        string entries = string.Concat(Directory.GetFiles(directory, "*", SearchOption.AllDirectories).Select(File.ReadAllText));
+        Directory.Delete(directory, true);
+        return entries;
     }
 }

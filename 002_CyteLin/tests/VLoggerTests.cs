@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Linq;
 using CyteLin;
 using Xunit;
 
@@ -27,21 +25,14 @@ public class VLoggerTests {
 
     [Fact]
     public void ConsoleOffLeavesTheEventLogBitAsItWas() {
-        string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + directory);
-        string output;
+        string output = null;
+        string entries;
         using (VLogger logger = new VLogger()) {
             logger.EnableDefaultLoggingIntoConsole(true);
             logger.EnableDefaultLoggingIntoWindowsEvent(true);
             logger.EnableDefaultLoggingIntoConsole(false);
-            try {
-                output = Output.Of(() => logger.LogWarn(7, "event only"), false);
-            } finally {
-                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
-            }
+            entries = Output.EventLogOf(() => output = Output.Of(() => logger.LogWarn(7, "event only"), false));
         }
-        string entries = string.Concat(Directory.GetFiles(directory, "*", SearchOption.AllDirectories).Select(File.ReadAllText));
-        Directory.Delete(directory, true);
         Assert.Equal("", output);
         Assert.Contains("[WARN] ID 7 VLogger: event only", entries);
     }
