@@ -71,15 +71,14 @@ public sealed class VLog
     {
         System.UInt32 messageID;
         string logMsg;
-        // The shared ID is read here only for the hq check.
+        // The shared ID is read once, for the hq check and for the send.
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            // The shared field is read a second time rather than reusing curMessageID. If another
-            // thread changes MessageID between the check and this read, the new value is the one
-            // that gets sent.
-            messageID = VLog.currentMessageID;
+            // The ID sent is the one hq accepted, even if another thread changes MessageID between
+            // the check and the send.
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -121,7 +120,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -146,7 +145,7 @@ public sealed class VLog
         return;
     }
     /// <summary>
-    /// Trace with a dump under the shared ID. The ID is read twice, as in the plain overload.
+    /// Trace with a dump under the shared ID. The ID is read once, as in the plain overload.
     /// </summary>
     [System.Diagnostics.Conditional("DEBUG")]
     [System.Diagnostics.Conditional("VLOG")]
@@ -159,7 +158,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -184,7 +183,7 @@ public sealed class VLog
     }
     /// <summary>
     /// Conditional Trace with a dump under the shared ID. The condition is checked first, then
-    /// MessageID for hq, then MessageID again for the send.
+    /// MessageID is read once for hq and the send.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("DEBUG")]
@@ -199,7 +198,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -236,7 +235,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -274,7 +273,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -311,7 +310,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -349,7 +348,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
@@ -374,7 +373,7 @@ public sealed class VLog
         return;
     }
     /// <summary>
-    /// Debug under the shared ID. The ID is read once for the check and once for the send.
+    /// Debug under the shared ID. The ID is read once, for the check and the send.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("DEBUG")]
@@ -387,7 +386,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -425,7 +424,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -461,7 +460,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -499,7 +498,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -535,7 +534,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -573,7 +572,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -609,7 +608,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -647,7 +646,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
@@ -671,7 +670,7 @@ public sealed class VLog
         return;
     }
     /// <summary>
-    /// Info under the shared ID. The ID is read twice, as in the other shared-ID overloads.
+    /// Info under the shared ID. The ID is read once, as in the other shared-ID overloads.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("DEBUG")]
@@ -684,7 +683,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -722,7 +721,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -758,7 +757,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -796,7 +795,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -832,7 +831,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -870,7 +869,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -906,7 +905,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -944,7 +943,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
@@ -981,7 +980,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -1019,7 +1018,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -1055,7 +1054,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -1093,7 +1092,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -1129,7 +1128,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -1167,7 +1166,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -1203,7 +1202,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -1241,7 +1240,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
@@ -1278,7 +1277,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -1316,7 +1315,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -1352,7 +1351,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -1390,7 +1389,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -1426,7 +1425,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -1464,7 +1463,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -1500,7 +1499,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -1538,7 +1537,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
@@ -1576,7 +1575,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             return;
         }
@@ -1614,7 +1613,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             }
         }
@@ -1650,7 +1649,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
@@ -1688,7 +1687,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
@@ -1724,7 +1723,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             return;
         }
@@ -1762,7 +1761,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             }
         }
@@ -1798,7 +1797,7 @@ public sealed class VLog
         if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = VLog.currentMessageID;
+            messageID = curMessageID;
             VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
@@ -1836,7 +1835,7 @@ public sealed class VLog
             if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = VLog.currentMessageID;
+                messageID = curMessageID;
                 VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }

@@ -70,12 +70,12 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogTrace(string format, params object[] args)
         {
-            // The default ID is captured for the enablement check. The send reads the field again.
+            // The default ID is captured once, for the enablement check and for the send.
             uint messageIdValue = defaultMessageId;
             if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -107,7 +107,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -167,7 +167,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -224,7 +224,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -253,7 +253,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -282,7 +282,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -340,7 +340,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -368,7 +368,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -397,7 +397,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -425,7 +425,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -454,7 +454,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -482,7 +482,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -511,7 +511,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -539,7 +539,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -568,7 +568,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -596,7 +596,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -625,7 +625,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -653,7 +653,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -682,7 +682,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -710,7 +710,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -739,7 +739,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -767,7 +767,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -796,7 +796,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -824,7 +824,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -853,7 +853,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -881,7 +881,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -910,7 +910,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -938,7 +938,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -967,7 +967,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -995,7 +995,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1024,7 +1024,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1052,7 +1052,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1081,7 +1081,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1109,7 +1109,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1138,7 +1138,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1166,7 +1166,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1195,7 +1195,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -1225,7 +1225,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, 0, null, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1254,7 +1254,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, 0, null, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1282,7 +1282,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1311,7 +1311,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1339,7 +1339,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, 0, null, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1368,7 +1368,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, 0, null, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1396,7 +1396,7 @@ namespace CyteLin
             if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1425,7 +1425,7 @@ namespace CyteLin
                 if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, defaultMessageId, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
