@@ -131,18 +131,20 @@ namespace CyteLin {
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
         public static void StartListener() {
-            // The listener is created once and reused, so repeated starts add the same instance.
+            // The listener is created once and reused, and a repeated start does not add it again.
             if (null == m_newListener) {
                 m_newListener = new VLogTraceListener();
                 m_newListener.Name = "VLogTraceListener";
             }
             // The "Default" listener is saved before removal so StopListener can put it back; a
-            // second StartListener call overwrites it with null because Default is already gone.
-            m_orgDefaultListener = Debug.Listeners["Default"];
+            // second StartListener call keeps the saved one because Default is already gone.
+            m_orgDefaultListener = Debug.Listeners["Default"] ?? m_orgDefaultListener;
             // Removing Default keeps Debug.Fail and Write from also going to the standard output
             // path, so messages are not duplicated.
             Debug.Listeners.Remove("Default");
-            Debug.Listeners.Add(m_newListener);
+            if (!Debug.Listeners.Contains(m_newListener)) {
+                Debug.Listeners.Add(m_newListener);
+            }
         }
 
         /// <summary>
@@ -155,10 +157,11 @@ namespace CyteLin {
             if (null != m_newListener) {
                 // Removal is by name, which must match the name given in StartListener.
                 Debug.Listeners.Remove("VLogTraceListener");
-                // Re-adds the saved listener only if one was found at start; Stop twice adds it
-                // twice.
+                // Re-adds the saved listener only if one was found at start, and forgets it so a
+                // second Stop does not add it again.
                 if (null != m_orgDefaultListener) {
                     Debug.Listeners.Add(m_orgDefaultListener);
+                    m_orgDefaultListener = null;
                 }
              }
         }
