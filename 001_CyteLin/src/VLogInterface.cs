@@ -36,11 +36,13 @@ namespace CyteLin {
             // The string is copied into unmanaged UTF-16 memory so the native side receives a
             // stable char pointer that the garbage collector cannot move.
             IntPtr TempAddress = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(address);
-            VLogNativeDLL.VLogSetVLogServerAddress((char*)(TempAddress.ToPointer()), port);
-            // Freed right after the native call returns, so the native side must copy the address
-            // if it keeps it; if the native call throws, this line is skipped and the buffer is
-            // not freed.
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(TempAddress);
+            try {
+                VLogNativeDLL.VLogSetVLogServerAddress((char*)(TempAddress.ToPointer()), port);
+            } finally {
+                // Freed right after the native call returns or throws, so the native side must copy
+                // the address if it keeps it.
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(TempAddress);
+            }
         }
 
         /// <summary>
