@@ -2,7 +2,7 @@ namespace CyteLin{
 /// <summary>
 /// Every public method here is one cell of a grid: level (Trace, Debug, Info, Warn, Error, Fatal),
 /// with or without a dump, with or without the screen flag, with or without a condition, and with
-/// an explicit message ID or the shared MessageID. They all follow the same order: check hq, then
+/// an explicit message ID or the shared MessageID. They all follow the same order: check VLogIsVisibleMessage, then
 /// format, then send. New overloads should keep that order so a disabled message never pays for
 /// String.Format.
 /// </summary>
@@ -42,10 +42,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTrace(System.UInt32 messageID, string format, params object[] args)
     {
-        // Formatting waits until hq accepts this level and ID, so a disabled message costs no
+        // Formatting waits until VLogIsVisibleMessage accepts this level and ID, so a disabled message costs no
         // string building. As a result, a bad format string only throws when the message is
         // enabled.
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
         {
             // String.Format throws ArgumentNullException when format is null or args is an
             // explicit null. It throws FormatException when a placeholder has no matching
@@ -55,7 +55,7 @@ public sealed class VLog
             // the screen flag off. The last argument is false in every call in this class. The
             // stack switch is read on every call, so a change to StackGatheringEnabled applies
             // from the next message on.
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -71,21 +71,21 @@ public sealed class VLog
     {
         System.UInt32 messageID;
         string logMsg;
-        // The shared ID is read once, for the hq check and for the send.
+        // The shared ID is read once, for the VLogIsVisibleMessage check and for the send.
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            // The ID sent is the one hq accepted, even if another thread changes MessageID between
+            // The ID sent is the one VLogIsVisibleMessage accepted, even if another thread changes MessageID between
             // the check and the send.
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
     }
     /// <summary>
-    /// Logs at Trace only when condition is true. Because &amp;&amp; short-circuits, hq is not
+    /// Logs at Trace only when condition is true. Because &amp;&amp; short-circuits, VLogIsVisibleMessage is not
     /// called for a false condition. The caller still evaluates condition and every argument
     /// whenever the call is compiled in. MarshalAs(U1) on the bool only matters when the method is
     /// reached through interop, where the bool travels as a single byte.
@@ -95,10 +95,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogTraceIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -117,11 +117,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -136,10 +136,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogTraceDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -155,35 +155,35 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
     }
     /// <summary>
     /// Conditional Trace with an explicit ID and a dump. The dump array is not read here when
-    /// condition is false or hq refuses.
+    /// condition is false or VLogIsVisibleMessage refuses.
     /// </summary>
     [System.Diagnostics.Conditional("TRACE")]
     [System.Diagnostics.Conditional("DEBUG")]
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogTraceDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
     }
     /// <summary>
     /// Conditional Trace with a dump under the shared ID. The condition is checked first, then
-    /// MessageID is read once for hq and the send.
+    /// MessageID is read once for VLogIsVisibleMessage and the send.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("DEBUG")]
@@ -195,11 +195,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -213,10 +213,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTraceScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -232,11 +232,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -249,10 +249,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogTraceScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -270,11 +270,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -288,10 +288,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogTraceDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -307,11 +307,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -324,10 +324,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTraceDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Trace, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -345,18 +345,18 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Trace, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
     }
     /// <summary>
     /// Debug counterpart of the Trace overload that takes an ID. The only difference is
-    /// VLogLevel.Debug, used both for the hq check and for the send. The two must stay equal, or a
+    /// VLogLevel.Debug, used both for the VLogIsVisibleMessage check and for the send. The two must stay equal, or a
     /// message would be filtered under one level and recorded under another.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
@@ -364,10 +364,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebug(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -383,27 +383,27 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
     }
     /// <summary>
-    /// Conditional Debug with an explicit ID. A false condition skips hq and formatting alike.
+    /// Conditional Debug with an explicit ID. A false condition skips VLogIsVisibleMessage and formatting alike.
     /// </summary>
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("DEBUG")]
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogDebugIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -421,11 +421,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -438,10 +438,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogDebugDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -457,11 +457,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -474,10 +474,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogDebugDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -495,11 +495,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -512,10 +512,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -531,11 +531,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -548,10 +548,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogDebugScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -569,11 +569,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -586,10 +586,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -605,11 +605,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -622,10 +622,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Debug, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -643,11 +643,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Debug, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -661,10 +661,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogInfo(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -680,27 +680,27 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
     }
     /// <summary>
-    /// Conditional Info with an explicit ID. hq is only consulted for a true condition.
+    /// Conditional Info with an explicit ID. VLogIsVisibleMessage is only consulted for a true condition.
     /// </summary>
     [System.Diagnostics.Conditional("DEBUG")]
     [System.Diagnostics.Conditional("VLOG")]
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogInfoIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Info, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -718,11 +718,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -735,10 +735,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogInfoDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -754,11 +754,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -771,10 +771,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogInfoDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Info, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -792,11 +792,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -809,10 +809,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogInfoScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -828,11 +828,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -845,10 +845,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogInfoScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Info, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -866,11 +866,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -883,10 +883,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogInfoDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -902,11 +902,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -919,10 +919,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogInfoDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Info, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -940,28 +940,28 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Info, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
     }
     /// <summary>
     /// Warn counterpart of LogTrace with an ID. A FormatException from a bad format string surfaces
-    /// to the caller only when hq accepts Warn for this ID.
+    /// to the caller only when VLogIsVisibleMessage accepts Warn for this ID.
     /// </summary>
     [System.Diagnostics.Conditional("TRACE")]
     [System.Diagnostics.Conditional("DEBUG")]
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogWarn(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -977,11 +977,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -994,10 +994,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarnIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1015,11 +1015,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1032,10 +1032,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogWarnDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1051,11 +1051,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1068,10 +1068,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogWarnDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1089,11 +1089,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1106,10 +1106,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1125,11 +1125,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1142,10 +1142,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarnScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1163,11 +1163,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1180,10 +1180,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarnDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1199,11 +1199,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1216,10 +1216,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarnDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Warn, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1237,11 +1237,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Warn, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -1255,10 +1255,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogError(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1274,11 +1274,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1291,10 +1291,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Error, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1312,11 +1312,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1329,10 +1329,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1348,11 +1348,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1365,10 +1365,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogErrorDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Error, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1386,11 +1386,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1403,10 +1403,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogErrorScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1422,11 +1422,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1439,10 +1439,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Error, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1460,11 +1460,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1477,10 +1477,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogErrorDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1496,11 +1496,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1513,10 +1513,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Error, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1534,11 +1534,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Error, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -1553,10 +1553,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatal(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1572,11 +1572,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1589,10 +1589,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1610,11 +1610,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1627,10 +1627,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatalDump(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1646,11 +1646,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1663,10 +1663,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1684,11 +1684,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1701,10 +1701,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogFatalScreen(System.UInt32 messageID, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1720,11 +1720,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1737,10 +1737,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1758,11 +1758,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1775,10 +1775,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatalDumpScreen(System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1794,11 +1794,11 @@ public sealed class VLog
         System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
-        if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+        if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
             messageID = curMessageID;
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1811,10 +1811,10 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 messageID, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        if ((condition) && (Module1.hq(Module1.hp(), VLogLevel.Fatal, messageID)))
+        if ((condition) && (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID)))
         {
             string logMsg = System.String.Format(format, args);
-            VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1832,11 +1832,11 @@ public sealed class VLog
         if (condition)
         {
             System.UInt32 curMessageID = VLog.currentMessageID;
-            if (Module1.hq(Module1.hp(), VLogLevel.Fatal, curMessageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
                 messageID = curMessageID;
-                VLogInterface.SendLog(Module1.hp(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;

@@ -53,13 +53,13 @@ namespace CyteLin
             // The enablement check comes before formatting, so args are not formatted for disabled
             // messages. The level passed to the backend must stay paired with this check: Trace
             // sends 1.
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
                 // The argument after the 2 is the level code. Across this class it is 1, 2, 4, 8,
                 // 0x10 and 0x20 for Trace through Fatal, each a distinct power of two. Dump length
                 // 0 with null data marks a message with no dump, and the on-screen flag is false.
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
             }
         }
 
@@ -72,10 +72,10 @@ namespace CyteLin
         {
             // The default ID is captured once, for the enablement check and for the send.
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -87,10 +87,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogTraceIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
             }
         }
 
@@ -104,10 +104,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -119,10 +119,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogTraceDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -134,10 +134,10 @@ namespace CyteLin
         public static unsafe void LogTraceDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -148,10 +148,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogTraceDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -164,10 +164,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -178,10 +178,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("DEBUG"), Conditional("TRACE")]
         public static unsafe void LogTraceScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
             }
         }
 
@@ -192,10 +192,10 @@ namespace CyteLin
         public static unsafe void LogTraceScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -205,10 +205,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogTraceScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
             }
         }
 
@@ -221,10 +221,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -236,10 +236,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogTraceDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -250,10 +250,10 @@ namespace CyteLin
         public static unsafe void LogTraceDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -263,10 +263,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogTraceDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Trace, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -279,10 +279,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Trace, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -294,10 +294,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogDebug(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
             }
         }
 
@@ -308,10 +308,10 @@ namespace CyteLin
         public static unsafe void LogDebug(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -321,10 +321,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogDebugIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
             }
         }
 
@@ -337,10 +337,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -351,10 +351,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogDebugDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -365,10 +365,10 @@ namespace CyteLin
         public static unsafe void LogDebugDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -378,10 +378,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogDebugDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -394,10 +394,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -408,10 +408,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogDebugScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
             }
         }
 
@@ -422,10 +422,10 @@ namespace CyteLin
         public static unsafe void LogDebugScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -435,10 +435,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogDebugScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
             }
         }
 
@@ -451,10 +451,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -465,10 +465,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogDebugDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -479,10 +479,10 @@ namespace CyteLin
         public static unsafe void LogDebugDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -492,10 +492,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogDebugDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Debug, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -508,10 +508,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Debug, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -522,10 +522,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogInfo(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
             }
         }
 
@@ -536,10 +536,10 @@ namespace CyteLin
         public static unsafe void LogInfo(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -549,10 +549,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogInfoIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
             }
         }
 
@@ -565,10 +565,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -579,10 +579,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogInfoDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -593,10 +593,10 @@ namespace CyteLin
         public static unsafe void LogInfoDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -606,10 +606,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogInfoDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -622,10 +622,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -636,10 +636,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogInfoScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
             }
         }
 
@@ -650,10 +650,10 @@ namespace CyteLin
         public static unsafe void LogInfoScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -663,10 +663,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogInfoScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
             }
         }
 
@@ -679,10 +679,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -693,10 +693,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("TRACE"), Conditional("VLOG")]
         public static unsafe void LogInfoDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -707,10 +707,10 @@ namespace CyteLin
         public static unsafe void LogInfoDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -720,10 +720,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogInfoDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Info, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -736,10 +736,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Info, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -750,10 +750,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogWarn(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
             }
         }
 
@@ -764,10 +764,10 @@ namespace CyteLin
         public static unsafe void LogWarn(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -777,10 +777,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogWarnIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
             }
         }
 
@@ -793,10 +793,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -807,10 +807,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogWarnDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -821,10 +821,10 @@ namespace CyteLin
         public static unsafe void LogWarnDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -834,10 +834,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("DEBUG"), Conditional("TRACE")]
         public static unsafe void LogWarnDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -850,10 +850,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -864,10 +864,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogWarnScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
             }
         }
 
@@ -878,10 +878,10 @@ namespace CyteLin
         public static unsafe void LogWarnScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -891,10 +891,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogWarnScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
             }
         }
 
@@ -907,10 +907,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -921,10 +921,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogWarnDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -935,10 +935,10 @@ namespace CyteLin
         public static unsafe void LogWarnDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -948,10 +948,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogWarnDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Warn, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -964,10 +964,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Warn, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -978,10 +978,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogError(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
             }
         }
 
@@ -992,10 +992,10 @@ namespace CyteLin
         public static unsafe void LogError(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1005,10 +1005,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogErrorIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1021,10 +1021,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1035,10 +1035,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("DEBUG"), Conditional("TRACE")]
         public static unsafe void LogErrorDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1049,10 +1049,10 @@ namespace CyteLin
         public static unsafe void LogErrorDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1062,10 +1062,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogErrorDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1078,10 +1078,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1092,10 +1092,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogErrorScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1106,10 +1106,10 @@ namespace CyteLin
         public static unsafe void LogErrorScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1119,10 +1119,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogErrorScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1135,10 +1135,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1149,10 +1149,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogErrorDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1163,10 +1163,10 @@ namespace CyteLin
         public static unsafe void LogErrorDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1176,10 +1176,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogErrorDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Error, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1192,10 +1192,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Error, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
@@ -1208,10 +1208,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogFatal(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1222,10 +1222,10 @@ namespace CyteLin
         public static unsafe void LogFatal(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1235,10 +1235,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogFatalIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1251,10 +1251,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1265,10 +1265,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogFatalDump(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1279,10 +1279,10 @@ namespace CyteLin
         public static unsafe void LogFatalDump(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1292,10 +1292,10 @@ namespace CyteLin
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogFatalDumpIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1308,10 +1308,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1322,10 +1322,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
         public static unsafe void LogFatalScreen(uint messageID, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1336,10 +1336,10 @@ namespace CyteLin
         public static unsafe void LogFatalScreen(string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1349,10 +1349,10 @@ namespace CyteLin
         [Conditional("VLOG"), Conditional("DEBUG"), Conditional("TRACE")]
         public static unsafe void LogFatalScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1365,10 +1365,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1379,10 +1379,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogFatalDumpScreen(uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1393,10 +1393,10 @@ namespace CyteLin
         public static unsafe void LogFatalDumpScreen(uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
             uint messageIdValue = defaultMessageId;
-            if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+            if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1406,10 +1406,10 @@ namespace CyteLin
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogFatalDumpScreenIf([MarshalAs(UnmanagedType.U1)] bool condition, uint messageID, uint dumpLen, byte[] dumpData, string format, params object[] args)
         {
-            if (condition && Module1.hm(Module1.hl(), VLogLevel.Fatal, messageID))
+            if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1422,10 +1422,10 @@ namespace CyteLin
             if (condition)
             {
                 uint messageIdValue = defaultMessageId;
-                if (Module1.hm(Module1.hl(), VLogLevel.Fatal, messageIdValue))
+                if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(Module1.hl(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
