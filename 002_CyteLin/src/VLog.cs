@@ -52,14 +52,14 @@ namespace CyteLin
         {
             // The enablement check comes before formatting, so args are not formatted for disabled
             // messages. The level passed to the backend must stay paired with this check: Trace
-            // sends 1.
+            // sends VLogLevel.Trace.
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                // The argument after the 2 is the level code. Across this class it is 1, 2, 4, 8,
-                // 0x10 and 0x20 for Trace through Fatal, each a distinct power of two. Dump length
-                // 0 with null data marks a message with no dump, and the on-screen flag is false.
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
+                // The level sent is the level checked, across this class Trace through Fatal. Dump
+                // length 0 with null data marks a message with no dump, and the on-screen flag is
+                // false.
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, 0, null, false, false);
             }
         }
 
@@ -75,7 +75,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -90,7 +90,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, 0, null, false, false);
             }
         }
 
@@ -107,7 +107,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -122,7 +122,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -137,7 +137,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -151,7 +151,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -167,7 +167,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -181,7 +181,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, 0, null, true, false);
             }
         }
 
@@ -195,7 +195,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -208,7 +208,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, 0, null, true, false);
             }
         }
 
@@ -224,7 +224,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -253,7 +253,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -266,7 +266,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -282,13 +282,13 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 1, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
 
         /// <summary>
-        /// Debug level. The check uses VLogLevel.Debug and the send uses level code 2; keep the two
+        /// Debug level. The check and the send use VLogLevel.Debug; keep the two
         /// in step if either changes.
         /// </summary>
         [Conditional("VLOG"), Conditional("TRACE"), Conditional("DEBUG")]
@@ -297,7 +297,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, 0, null, false, false);
             }
         }
 
@@ -311,7 +311,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -324,7 +324,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, 0, null, false, false);
             }
         }
 
@@ -340,7 +340,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -354,7 +354,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -368,7 +368,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -381,7 +381,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -397,7 +397,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -411,7 +411,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, 0, null, true, false);
             }
         }
 
@@ -425,7 +425,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -438,7 +438,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, 0, null, true, false);
             }
         }
 
@@ -454,7 +454,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -468,7 +468,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -482,7 +482,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -495,7 +495,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -511,13 +511,13 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 2, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
 
         /// <summary>
-        /// Info level. The check uses VLogLevel.Info and the send uses level code 4.
+        /// Info level. The check and the send use VLogLevel.Info.
         /// </summary>
         [Conditional("DEBUG"), Conditional("VLOG"), Conditional("TRACE")]
         public static unsafe void LogInfo(uint messageID, string format, params object[] args)
@@ -525,7 +525,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, 0, null, false, false);
             }
         }
 
@@ -539,7 +539,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -552,7 +552,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, 0, null, false, false);
             }
         }
 
@@ -568,7 +568,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -582,7 +582,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -596,7 +596,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -609,7 +609,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -625,7 +625,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -639,7 +639,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, 0, null, true, false);
             }
         }
 
@@ -653,7 +653,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -666,7 +666,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, 0, null, true, false);
             }
         }
 
@@ -682,7 +682,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -696,7 +696,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -710,7 +710,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -723,7 +723,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -739,13 +739,13 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 4, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
 
         /// <summary>
-        /// Warning level. The check uses VLogLevel.Warn and the send uses level code 8.
+        /// Warning level. The check and the send use VLogLevel.Warn.
         /// </summary>
         [Conditional("TRACE"), Conditional("DEBUG"), Conditional("VLOG")]
         public static unsafe void LogWarn(uint messageID, string format, params object[] args)
@@ -753,7 +753,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, 0, null, false, false);
             }
         }
 
@@ -767,7 +767,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -780,7 +780,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, 0, null, false, false);
             }
         }
 
@@ -796,7 +796,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -810,7 +810,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -824,7 +824,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -837,7 +837,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -853,7 +853,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -867,7 +867,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, 0, null, true, false);
             }
         }
 
@@ -881,7 +881,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -894,7 +894,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, 0, null, true, false);
             }
         }
 
@@ -910,7 +910,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -924,7 +924,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -938,7 +938,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -951,7 +951,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -967,13 +967,13 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 8, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
 
         /// <summary>
-        /// Error level. The check uses VLogLevel.Error and the send uses level code 0x10 (16).
+        /// Error level. The check and the send use VLogLevel.Error.
         /// </summary>
         [Conditional("TRACE"), Conditional("VLOG"), Conditional("DEBUG")]
         public static unsafe void LogError(uint messageID, string format, params object[] args)
@@ -981,7 +981,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, 0, null, false, false);
             }
         }
 
@@ -995,7 +995,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1008,7 +1008,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1024,7 +1024,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1038,7 +1038,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1052,7 +1052,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1065,7 +1065,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1081,7 +1081,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1095,7 +1095,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1109,7 +1109,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1122,7 +1122,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1138,7 +1138,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1152,7 +1152,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1166,7 +1166,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1179,7 +1179,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1195,13 +1195,13 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x10, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
 
         /// <summary>
-        /// Fatal level. The check uses VLogLevel.Fatal and the send uses level code 0x20 (32). Like
+        /// Fatal level. The check and the send use VLogLevel.Fatal. Like
         /// every other level, it is still removed entirely when none of the three symbols is
         /// defined.
         /// </summary>
@@ -1211,7 +1211,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1225,7 +1225,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, 0, null, false, false);
             }
         }
 
@@ -1238,7 +1238,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, 0, null, false, false);
             }
         }
 
@@ -1254,7 +1254,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, 0, null, false, false);
                 }
             }
         }
@@ -1268,7 +1268,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1282,7 +1282,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1295,7 +1295,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, dumpLen, dumpData, false, false);
             }
         }
 
@@ -1311,7 +1311,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, false, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, dumpLen, dumpData, false, false);
                 }
             }
         }
@@ -1325,7 +1325,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1339,7 +1339,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, 0, null, true, false);
             }
         }
 
@@ -1352,7 +1352,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, 0, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, 0, null, true, false);
             }
         }
 
@@ -1368,7 +1368,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, 0, null, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, 0, null, true, false);
                 }
             }
         }
@@ -1382,7 +1382,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1396,7 +1396,7 @@ namespace CyteLin
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1409,7 +1409,7 @@ namespace CyteLin
             if (condition && VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageID))
             {
                 string str = string.Format(format, args);
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageID, str, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, str, dumpLen, dumpData, true, false);
             }
         }
 
@@ -1425,7 +1425,7 @@ namespace CyteLin
                 if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, messageIdValue))
                 {
                     string str = string.Format(format, args);
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, 2, 0x20, messageIdValue, str, dumpLen, dumpData, true, false);
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageIdValue, str, dumpLen, dumpData, true, false);
                 }
             }
         }
