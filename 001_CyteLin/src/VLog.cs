@@ -69,7 +69,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTrace(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         // The shared ID is read once, for the VLogIsVisibleMessage check and for the send.
         System.UInt32 curMessageID = VLog.currentMessageID;
@@ -78,8 +77,7 @@ public sealed class VLog
             logMsg = System.String.Format(format, args);
             // The ID sent is the one VLogIsVisibleMessage accepted, even if another thread changes MessageID between
             // the check and the send.
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -112,7 +110,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTraceIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -120,8 +117,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -152,14 +148,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTraceDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -190,7 +184,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogTraceDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -198,8 +191,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -229,14 +221,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogTraceScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -265,7 +255,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogTraceScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -273,8 +262,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -304,14 +292,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogTraceDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -340,7 +326,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogTraceDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -348,8 +333,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Trace, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Trace, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -380,14 +364,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogDebug(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -416,7 +398,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -424,8 +405,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -454,14 +434,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -490,7 +468,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogDebugDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -498,8 +475,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -528,14 +504,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogDebugScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -564,7 +538,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogDebugScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -572,8 +545,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -602,14 +574,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogDebugDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -638,7 +608,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogDebugDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -646,8 +615,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Debug, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Debug, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -677,14 +645,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogInfo(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -713,7 +679,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -721,8 +686,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -751,14 +715,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -787,7 +749,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -795,8 +756,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -825,14 +785,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogInfoScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -861,7 +819,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -869,8 +826,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -899,14 +855,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -935,7 +889,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogInfoDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -943,8 +896,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Info, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Info, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -974,14 +926,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarn(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1010,7 +960,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1018,8 +967,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1048,14 +996,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1084,7 +1030,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogWarnDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1092,8 +1037,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1122,14 +1066,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1158,7 +1100,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogWarnScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1166,8 +1107,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1196,14 +1136,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1232,7 +1170,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogWarnDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1240,8 +1177,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Warn, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Warn, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -1271,14 +1207,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogError(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1307,7 +1241,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogErrorIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1315,8 +1248,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1345,14 +1277,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1381,7 +1311,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogErrorDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1389,8 +1318,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1419,14 +1347,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogErrorScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1455,7 +1381,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogErrorScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1463,8 +1388,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1493,14 +1417,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogErrorDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1529,7 +1451,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogErrorDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1537,8 +1458,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Error, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Error, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
@@ -1569,14 +1489,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatal(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, 0u, null, false, false);
             return;
         }
         return;
@@ -1605,7 +1523,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatalIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1613,8 +1530,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, 0u, null, false, false);
             }
         }
         return;
@@ -1643,14 +1559,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatalDump(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, dumpLen, dumpData, false, false);
             return;
         }
         return;
@@ -1679,7 +1593,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("TRACE")]
     public static void LogFatalDumpIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1687,8 +1600,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, false, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, dumpLen, dumpData, false, false);
             }
         }
         return;
@@ -1717,14 +1629,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("DEBUG")]
     public static void LogFatalScreen(string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, 0u, null, true, false);
             return;
         }
         return;
@@ -1753,7 +1663,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1761,8 +1670,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, 0u, null, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, 0u, null, true, false);
             }
         }
         return;
@@ -1791,14 +1699,12 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalDumpScreen(System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         System.UInt32 curMessageID = VLog.currentMessageID;
         if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
         {
             logMsg = System.String.Format(format, args);
-            messageID = curMessageID;
-            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+            VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, dumpLen, dumpData, true, false);
             return;
         }
         return;
@@ -1827,7 +1733,6 @@ public sealed class VLog
     [System.Diagnostics.Conditional("VLOG")]
     public static void LogFatalDumpScreenIf([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean condition, System.UInt32 dumpLen, System.Byte[] dumpData, string format, params object[] args)
     {
-        System.UInt32 messageID;
         string logMsg;
         if (condition)
         {
@@ -1835,8 +1740,7 @@ public sealed class VLog
             if (VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.Fatal, curMessageID))
             {
                 logMsg = System.String.Format(format, args);
-                messageID = curMessageID;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, messageID, logMsg, dumpLen, dumpData, true, false);
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLog.stackGatheringEnabled, VLogType.DotNet, VLogLevel.Fatal, curMessageID, logMsg, dumpLen, dumpData, true, false);
             }
         }
         return;
