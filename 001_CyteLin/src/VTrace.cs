@@ -91,13 +91,9 @@ namespace CyteLin {
                 // Visibility is checked for the assert level and the current message ID; if hidden
                 // nothing is sent and dumpOutString stays null.
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                    // Copies of the static fields are taken so the values sent do not change
-                    // mid-call if another thread sets them.
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering, (uint)VLogLoggingMechanism.LoggingAsIs,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled, (uint)VLogLoggingMechanism.LoggingAsIs,
                                                           (int)VLogLevel.VLOG_LEVEL_ASSERT, 
-                                                          temp, localString, 0, null, false, true);
+                                                          m_MessageID, localString, 0, null, false, true);
                 }
                 // The message box is shown even when the message was filtered out, in which case
                 // it receives a null dump string.
@@ -119,10 +115,8 @@ namespace CyteLin {
             if (false == condition) {
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
                     localString = "Assertion Failed";
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering, (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, 0, null, false, true);
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled, (uint)VLogLoggingMechanism.LoggingAsIs,
+                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, 0, null, false, true);
                 }
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
              }
@@ -153,13 +147,11 @@ namespace CyteLin {
             if (false == condition) {
                 localString = System.String.Format(format,args);
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
                     // The second to last argument is false, so no screen capture is taken, only
                     // the byte dump.
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering, 
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled, 
 						                                  (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, 
+                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, 
                                                           dumpLen, dumpData, false, true);
                 }
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
@@ -183,11 +175,9 @@ namespace CyteLin {
             if (false == condition) {
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
                     localString = "Assertion Failed";
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(),stackGathering,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(),m_stackGatheringEnabled,
 						                                  (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString,
+                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString,
                                                            dumpLen, dumpData, false, true);
                 }
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
@@ -214,11 +204,9 @@ namespace CyteLin {
             if (false == condition) {
                 localString = System.String.Format(format,args);
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
 						                                  (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, 0, null, true, true);
+                                                          (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, 0, null, true, true);
                 }
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
             }
@@ -238,12 +226,10 @@ namespace CyteLin {
             if (false == condition) {
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
                     localString = "Assertion Failed";
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
 						                                  (uint)VLogLoggingMechanism.LoggingAsIs,
 														  (int)VLogLevel.VLOG_LEVEL_ASSERT, 
-														   temp, localString, 0, null, true, true);                
+														   m_MessageID, localString, 0, null, true, true);                
 				}
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
             }
@@ -272,11 +258,9 @@ namespace CyteLin {
             if (false == condition) {
                 localString = System.String.Format(format,args);
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
 						                                  (uint)VLogLoggingMechanism.LoggingAsIs,
-						                                  (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, dumpLen, dumpData, true, true);
+						                                  (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, dumpLen, dumpData, true, true);
                 }
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
             }
@@ -300,11 +284,9 @@ namespace CyteLin {
             if (false == condition) {
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
                     localString = "Assertion Failed";
-                    uint temp = m_MessageID;
-                    bool stackGathering = m_stackGatheringEnabled;
-                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                    dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
 					                                      (uint)VLogLoggingMechanism.LoggingAsIs,
-						                                  (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, dumpLen, dumpData, true, true);                
+						                                  (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, dumpLen, dumpData, true, true);                
 				}                
                 VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
             }
@@ -326,11 +308,9 @@ namespace CyteLin {
             // even when the log entry is filtered.
             localString = System.String.Format(format,args);
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                uint temp = m_MessageID;
-                bool stackGathering = m_stackGatheringEnabled;
-                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, 0, null, false, true);            
+                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, 0, null, false, true);            
 			}
             // Shown regardless of visibility; dumpOutString is null when nothing was sent.
             VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
@@ -357,11 +337,9 @@ namespace CyteLin {
             // when the message would be hidden.
             localString = System.String.Format(format,args);
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                uint temp = m_MessageID;
-                bool stackGathering = m_stackGatheringEnabled;
-                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, dumpLen, dumpData, false, true);            
+                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, dumpLen, dumpData, false, true);            
 			}
             
             VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
@@ -384,11 +362,9 @@ namespace CyteLin {
             // visible.
             localString = System.String.Format(format,args);
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                uint temp = m_MessageID;
-                bool stackGathering = m_stackGatheringEnabled;
-                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, 0, null, true, true);            
+                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, 0, null, true, true);            
 			}
             VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
         }
@@ -413,11 +389,9 @@ namespace CyteLin {
             // entry was visible.
             localString = System.String.Format(format,args);
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID)) {
-                uint temp = m_MessageID;
-                bool stackGathering = m_stackGatheringEnabled;
-                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), stackGathering,
+                dumpOutString = VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, temp, localString, dumpLen, dumpData, true, true);            
+                                                      (int)VLogLevel.VLOG_LEVEL_ASSERT, m_MessageID, localString, dumpLen, dumpData, true, true);            
 			}            
             VLogInterface.AssertionMessageBox(m_assertUiEnabled, localString, dumpOutString);
         }
@@ -431,8 +405,6 @@ namespace CyteLin {
         /// <param name="args">To write a message 'format' by the VLog pointer</param>
         [Conditional("TRACE")]
         public static unsafe void Write(String format, params Object[] args) {
-            bool localStackGatheringEnabled;
-            uint localMessageID;
             String localString;
 
             // Checked at trace level, so these writes are hidden whenever trace level is filtered
@@ -441,12 +413,10 @@ namespace CyteLin {
                 localString = System.String.Format(format, args);
                 // Reads through the property here, unlike the assert methods, which read the
                 // field; both give the same value.
-                localMessageID = VTrace.MessageID;
-                localStackGatheringEnabled = m_stackGatheringEnabled;
                 // Writes never show a message box and ignore the returned string.
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                         (uint)VLogLoggingMechanism.LoggingAsIs,
-                                         (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 0, null, false, true);
+                                         (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 0, null, false, true);
             }
         }
         #endregion Write
@@ -462,18 +432,14 @@ namespace CyteLin {
         /// <param name="args">When This function is called output message'format' and the dump data by in "dumpData" parameters pointer.</param>
         [Conditional("TRACE")]
         public static unsafe void WriteDump(uint dumpLen, Byte[] dumpData, string format, params Object[] args) {
-            bool       localStackGatheringEnabled;
-            uint       localMessageID;
             String     localString;
 
             // No dump is sent and no formatting happens when trace level is hidden for this ID.
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                 localString = System.String.Format(format, args);
-                localMessageID = VTrace.MessageID;
-                localStackGatheringEnabled = m_stackGatheringEnabled;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                         (uint)VLogLoggingMechanism.LoggingAsIs,
-                                         (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 
+                                         (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 
 	                                      dumpLen, dumpData, false, true);
             }
         }
@@ -488,18 +454,14 @@ namespace CyteLin {
         /// <param name="args">When This function is called output message'format' with Windows screen dump. ME Windows OS only.</param>
         [Conditional("TRACE")]
         public static unsafe void WriteScreen(String format, params Object[] args) {
-            bool       localStackGatheringEnabled;
-            uint       localMessageID;
             String     localString;
 
             // The screen capture is requested only after the visibility check passes.
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                 localString = System.String.Format(format, args);
-                localMessageID = VTrace.MessageID;
-                localStackGatheringEnabled = m_stackGatheringEnabled;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled, 
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled, 
                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                      (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 0, null, true, true);
+                                      (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 0, null, true, true);
             }
         }
         #endregion Write_SCREEN
@@ -515,18 +477,14 @@ namespace CyteLin {
         /// <param name="args">When This function is called output message'format' and the dump data by in "dumpData" parameters pointer. with Windows screen dump. ME Windows OS only.</param>
         [Conditional("TRACE")]
         public static unsafe void WriteDumpScreen(uint dumpLen, Byte[] dumpData, string format, params Object[] args) {
-            bool       localStackGatheringEnabled;
-            uint       localMessageID;
             String     localString;
 
             // Both the dump and the screen capture are sent only when the trace level is visible.
             if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                 localString = System.String.Format(format, args);
-                localMessageID = VTrace.MessageID;
-                localStackGatheringEnabled = m_stackGatheringEnabled;
-                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                       (uint)VLogLoggingMechanism.LoggingAsIs,
-                                      (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 
+                                      (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 
 	                                  dumpLen, dumpData, true, true);
             }
         }
@@ -544,17 +502,13 @@ namespace CyteLin {
             // The condition is checked first so a false condition skips both the native visibility
             // call and formatting.
             if (true == condition) {
-                bool       localStackGatheringEnabled;
-                uint       localMessageID;
                 String     localString;
                 
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                     localString = System.String.Format(format, args);
-                    localMessageID = VTrace.MessageID;
-                    localStackGatheringEnabled = m_stackGatheringEnabled;
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled, 
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled, 
                                           (uint)VLogLoggingMechanism.LoggingAsIs,
-                                          (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 0, null, false, true);
+                                          (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 0, null, false, true);
                 }
             }
         }
@@ -574,17 +528,13 @@ namespace CyteLin {
         public static unsafe void WriteDumpIf([System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] bool condition, uint dumpLen, Byte[] dumpData, String format, params Object[] args) {
             // False condition returns without touching dumpData, so a null array is harmless then.
             if (true == condition) {
-                bool       localStackGatheringEnabled;
-                uint       localMessageID;
                 String     localString;
                 
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                     localString = System.String.Format(format, args);
-                    localMessageID = VTrace.MessageID;
-                    localStackGatheringEnabled = m_stackGatheringEnabled;
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                           (uint)VLogLoggingMechanism.LoggingAsIs,
-                                          (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString,
+                                          (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString,
 	                                      dumpLen, dumpData, false, true);
                 }
             }
@@ -604,17 +554,13 @@ namespace CyteLin {
             // The screen capture is taken only when the condition is true and trace level is
             // visible.
             if (true == condition) {
-                bool       localStackGatheringEnabled;
-                uint       localMessageID;
                 String     localString;
                 
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                     localString = System.String.Format(format, args);
-                    localMessageID = VTrace.MessageID;
-                    localStackGatheringEnabled = m_stackGatheringEnabled;
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                           (uint)VLogLoggingMechanism.LoggingAsIs,
-                                          (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 0, null, true, true);
+                                          (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 0, null, true, true);
                 }
             }
         }
@@ -634,17 +580,13 @@ namespace CyteLin {
         public static unsafe void WriteDumpScreenIf([System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] bool condition, uint dumpLen, Byte[] dumpData, String format, params Object[] args) {
             // Both dump and capture require a true condition and a visible trace level.
             if (true == condition) {
-                bool       localStackGatheringEnabled;
-                uint       localMessageID;
                 String     localString;
                 
                 if (false != VLogNativeDLL.VLogIsVisibleMessage(VLogNativeDLL.VLogGetDefaultLogDescriptor(), VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID)) {
                     localString = System.String.Format(format, args);
-                    localMessageID = VTrace.MessageID;
-                    localStackGatheringEnabled = m_stackGatheringEnabled;
-                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), localStackGatheringEnabled,
+                    VLogInterface.SendLog(VLogNativeDLL.VLogGetDefaultLogDescriptor(), m_stackGatheringEnabled,
                                           (uint)VLogLoggingMechanism.LoggingAsIs,
-                                          (int)VLogLevel.VLOG_LEVEL_TRACE, localMessageID, localString, 
+                                          (int)VLogLevel.VLOG_LEVEL_TRACE, VTrace.MessageID, localString, 
 	                                      dumpLen, dumpData, true, true);
                 }
             }
