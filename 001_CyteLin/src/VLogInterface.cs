@@ -22,7 +22,7 @@ namespace CyteLin {
             // The formatted result is discarded; the call exists only for its side effect of
             // running String.Format once, and each public class calls it from its static
             // constructor before any other member runs.
-            String str = System.String.Format(format, args);
+            System.String.Format(format, args);
         }
        #endregion
 

@@ -14,10 +14,10 @@ namespace CyteLin
             VLogInterface.ForClearingSystemErrorCode10041008("Dummy For clearing String handling Error code {0}" , 1);
             m_messageID = 0;
             m_bStackTraceEnabled = true;
-            // Eight bytes are taken from the native heap as raw storage for a CVLog.
+            // Raw storage the size of a CVLog is taken from the native heap.
             // CVLog.Construct then builds the object in that storage. A null result from the
             // allocation is carried into m_pLogger as null rather than constructed.
-            CVLog* pNewLogger = (CVLog*)NativeHeap.New(8);
+            CVLog* pNewLogger = (CVLog*)NativeHeap.New(sizeof(CVLog));
             // This flag is set only after Construct returns. If Construct throws, the finally
             // block sees false and gives the raw storage back to the native heap, so a failed
             // construction does not leak it.
@@ -71,12 +71,11 @@ namespace CyteLin
             // unchanged and two nulls also count as unchanged.
             if (this.m_strLoggerName != rhs.m_strLoggerName)
             {
-                string _loggerName = rhs.m_strLoggerName;
-                this.m_strLoggerName = _loggerName;
+                this.m_strLoggerName = rhs.m_strLoggerName;
                 // The rename is applied to this instance's logger, m_pLogger, using rhs's name.
                 // The value this call returns is ignored here, unlike in ChangeLoggerName, which
                 // stores it.
-                VLogInterface.ChangeLoggerName(m_pLogger, _loggerName);
+                VLogInterface.ChangeLoggerName(m_pLogger, this.m_strLoggerName);
             }
             // Returning this lets assignments be chained in the same way as a native assignment
             // operator.
@@ -1779,12 +1778,13 @@ namespace CyteLin
         }
 
         /// <summary>
-        /// Teardown runs only when s is true. With s false nothing is freed. After the delete, the
-        /// pointer is set to null, so a second Dispose sees null and skips the close and delete.
+        /// Teardown runs only when disposing is true. With disposing false nothing is freed. After
+        /// the delete, the pointer is set to null, so a second Dispose sees null and skips the close
+        /// and delete.
         /// </summary>
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (s) {
+            if (disposing) {
                 CVLog * pLogger = this.m_pLogger;
                 if (pLogger != null) {
                     // CloseLogger runs before the memory is released, because once the block goes
